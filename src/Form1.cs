@@ -99,6 +99,9 @@ namespace Aplikace
             {
                 Pripoj_Emotiv.Text = "Připojit";
                 engine.Disconnect();
+                timer.Stop();
+                timerRobot.Stop();
+                SpousteniMotoru = false;
                 //vypina motory pokud je robot stale pripojen
                 if (Pripoj_Lego.Text == "Odpojit")
                 {
@@ -112,6 +115,7 @@ namespace Aplikace
             // A new polling thread is started on every click, both when connecting and when
             // disconnecting.
             Vlakno = new Thread(UpdateEmotiv);
+            Vlakno.IsBackground = true;
             Vlakno.Start();
         }
 
@@ -181,6 +185,9 @@ namespace Aplikace
             else 
             {
                 Pripoj_Lego.Text = "Připojit";
+                timer.Stop();
+                timerRobot.Stop();
+                SpousteniMotoru = false;
                 // The motors are stopped while the connection is still open, because the stop
                 // commands need the link.
                 Motory_Off();
@@ -213,8 +220,8 @@ namespace Aplikace
         //hledani bluetooth portu pro pripojeni LEGO robota
         private void UpdateLego()
         {
-            // Every WMI serial port whose Caption contains PORT_DESCRIPTION is tried in turn. A
-            // later match replaces Lego and the port name even after an earlier one has connected.
+            // Every WMI serial port whose Caption contains PORT_DESCRIPTION is tried in turn, until
+            // one connects.
             ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * FROM WIN32_SerialPort");
             foreach (ManagementObject mo in mos.Get())
             {
@@ -244,6 +251,7 @@ namespace Aplikace
                             CisloComu.Text = port.ToLower();
                             Lego_obrazek.Visible = true;
                         });
+                        return;
                     }
                     catch
                     {
@@ -255,6 +263,8 @@ namespace Aplikace
                     }
                 }
             }
+            //zadny port se nepripojil
+            this.Invoke((Action)delegate { ControlAll(true); });
         }
 
         //vypina motory
@@ -498,32 +508,32 @@ namespace Aplikace
                     break;
                 //modul pro couvani pri zatoceni
                 case 5:
-                    // This is the right turn with both signs flipped. With the default 30, MotorB
-                    // is -30 and MotorC is -10.
-                    MotorB_Rychlost = -ZataceniVpravo_rychlost.Value;
-                    if (ZataceniVpravo_rychlost.Value <= 21)
+                    // This is the right turn with both signs flipped. With the default 25, MotorB
+                    // is -25 and MotorC is -5.
+                    MotorB_Rychlost = -CouvaniVpravo_rychlost.Value;
+                    if (CouvaniVpravo_rychlost.Value <= 21)
                     {
                         MotorC_Rychlost = -2;
                     }
                     else
                     {
-                        MotorC_Rychlost = -(ZataceniVpravo_rychlost.Value - 20);
+                        MotorC_Rychlost = -(CouvaniVpravo_rychlost.Value - 20);
                     }
                     CouvaniVpravo_aktivita.Value = CouvaniVpravo_rychlost.Value;
                     timerRobot.Start();
                     break;
                 case 6:
-                    // This is the left turn with both signs flipped. With the default 30, MotorB
-                    // is -10 and MotorC is -30.
-                    if (ZataceniVlevo_rychlost.Value <= 21)
+                    // This is the left turn with both signs flipped. With the default 25, MotorB
+                    // is -5 and MotorC is -25.
+                    if (CouvaniVlevo_rychlost.Value <= 21)
                     {
                         MotorB_Rychlost = -2;
                     }
                     else
                     {
-                        MotorB_Rychlost = -(ZataceniVlevo_rychlost.Value - 20);
+                        MotorB_Rychlost = -(CouvaniVlevo_rychlost.Value - 20);
                     }
-                    MotorC_Rychlost = -ZataceniVlevo_rychlost.Value;
+                    MotorC_Rychlost = -CouvaniVlevo_rychlost.Value;
                     CouvaniVlevo_aktivita.Value = CouvaniVlevo_rychlost.Value;
                     timerRobot.Start();
                     break;

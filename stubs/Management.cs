@@ -40,7 +40,9 @@ namespace System.Management
                     yield return new ManagementObject("Communications Port (" + port + ")", port);
                 }
             }
-            foreach (string port in Directory.GetFiles(slozka, "rfcomm*"))
+            string[] bluetooth = Directory.GetFiles(slozka, "rfcomm*");
+            Array.Sort(bluetooth);
+            foreach (string port in bluetooth)
             {
                 yield return new ManagementObject("Standard Serial over Bluetooth link (" + Path.GetFileName(port) + ")", port);
             }
