@@ -215,6 +215,8 @@ namespace Aplikace
             {
                 C.Enabled = enabled;
             }
+            //ulozeni zapina az pripojeni obou zarizeni
+            Uloz.Enabled = false;
         }
 
         //hledani bluetooth portu pro pripojeni LEGO robota
