@@ -18,8 +18,8 @@ namespace Aplikace
         /// in timerRobot_Tick.
         /// </summary>
         private Brick<IRSensor, Sensor, Sensor, IRSensor> Lego; 
-        private EmoState Stavy;
-        private EmoState StavyKognitiv;
+        private EmoState Stavy = new EmoState();
+        private EmoState StavyKognitiv = new EmoState();
         /// <summary>
         /// This is true while timerRobot is actually driving the motors; Uloz_Click does nothing
         /// while it is set.
@@ -112,23 +112,26 @@ namespace Aplikace
                 //nazorneni
                 Emotiv_obrazek.Visible = false;
             }
-            // A new polling thread is started on every click, both when connecting and when
-            // disconnecting.
-            Vlakno = new Thread(UpdateEmotiv);
-            Vlakno.IsBackground = true;
-            Vlakno.Start();
+            // The polling thread is started on the first click and then serves every later
+            // connect and disconnect.
+            if (Vlakno == null)
+            {
+                Vlakno = new Thread(UpdateEmotiv);
+                Vlakno.IsBackground = true;
+                Vlakno.Start();
+            }
         }
 
-        //nastaveni stavu na zaklade eventu
+        //nastaveni stavu na zaklade eventu (z vlakna Vlakno, proto pres UI vlakno)
         private void engine_EmotivPripojen_Event(object sender, EmoEngineEventArgs e)
         {    
-            Stav_pripojeni.Text = "Připojeno";
+            this.BeginInvoke((Action)delegate { Stav_pripojeni.Text = "Připojeno"; });
         }
 
-        //nastaveni stavu na zaklade eventu
+        //nastaveni stavu na zaklade eventu (z vlakna Vlakno, proto pres UI vlakno)
         private void engine_EmotivOdpojen_Event(object sender, EmoEngineEventArgs e)
         {
-            Stav_pripojeni.Text = "Odpojeno";
+            this.BeginInvoke((Action)delegate { Stav_pripojeni.Text = "Odpojeno"; });
         }
 
         //ziskani aktualnich stavu Expresivnich parametru
@@ -358,7 +361,7 @@ namespace Aplikace
                             VyberAkceRobota(Akce);
                         }
                         break;
-                    // The cognitive cases read StavyKognitiv, which stays null until the first
+                    // The cognitive cases read StavyKognitiv, which stays neutral until the first
                     // cognitive update arrives. The expressive cases read Stavy in the same way.
                     case 10:
                         //kognitivni Tlačit (Push)

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Emotiv;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -59,13 +60,21 @@ namespace Aplikace.Tests
         // detections by their index in the combo boxes
         private const int BLINK = 0, SMILE = 7, COG_PUSH = 10, COG_PULL = 11, COG_RIGHT = 15;
 
-        private readonly Form1 okno = new Form1();
+        private readonly Form1 okno;
         private readonly string slozka = Path.Combine(Path.GetTempPath(), "aplikace-" + Guid.NewGuid().ToString("n"));
         private readonly string port;
         private int precteno;
 
         public Form1Tests()
         {
+            // one Form1 a process, as in the program: the headset forgets the earlier tests' windows
+            foreach (FieldInfo udalost in typeof(EmoEngine).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+            {
+                udalost.SetValue(EmoEngine.Instance, null);
+            }
+            // as under a debugger: a control touched from another thread throws
+            Control.CheckForIllegalCrossThreadCalls = true;
+            okno = new Form1();
             Console.SetIn(new StringReader(""));
             Directory.CreateDirectory(slozka);
             port = Path.Combine(slozka, "ev3");
@@ -202,6 +211,15 @@ namespace Aplikace.Tests
             Assert.Equal("MotorB Off\nMotorC Off\n", Novinky());
             Assert.False(Prvek<PictureBox>("Emotiv_obrazek").Visible);
             Assert.False(Prvek<Button>("Uloz").Enabled);
+
+            // one polling thread serves every click
+            int vlakna = Process.GetCurrentProcess().Threads.Count;
+            for (int i = 0; i < 10; i++)
+            {
+                Klik("Pripoj_Emotiv");
+            }
+            Cekej(() => Text("Stav_pripojeni") == "Odpojeno");
+            Assert.InRange(Process.GetCurrentProcess().Threads.Count, 0, vlakna + 2);
         }
 
         [Fact]
