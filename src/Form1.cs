@@ -54,8 +54,14 @@ namespace Aplikace
         ~Form1()
         {
             //uvolneni zabranych zdroju
-            Vlakno.Abort();
-            Motory_Off();
+            if (Vlakno != null)
+            {
+                Vlakno.Abort();
+            }
+            if (Pripoj_Lego.Text == "Odpojit")
+            {
+                Motory_Off();
+            }
             base.Dispose();
         }
 
@@ -180,6 +186,8 @@ namespace Aplikace
                     }
                     catch
                     {
+                        //uvolneni portu, i kdyz se robot neozval
+                        Lego.Connection.Close();
                         Stav_pripojeni_Lego.Text = "Odpojeno";
                         Uloz.Enabled = false;
                     }
@@ -260,6 +268,8 @@ namespace Aplikace
                     }
                     catch
                     {
+                        //uvolneni portu, i kdyz se robot neozval
+                        Lego.Connection.Close();
                         this.Invoke((Action)delegate
                         {
                             Stav_pripojeni_Lego.Text = "Odpojeno";

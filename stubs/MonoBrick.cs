@@ -29,10 +29,14 @@ namespace MonoBrick.EV3
             zapis = new StreamWriter(proud);
         }
 
+        // does nothing where Open failed, as closing a port that is not open does
         public void Close()
         {
-            zapis.Dispose();
-            zapis = null;
+            if (zapis != null)
+            {
+                zapis.Dispose();
+                zapis = null;
+            }
         }
 
         internal void Over()
