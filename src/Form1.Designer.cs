@@ -17,6 +17,11 @@ namespace Aplikace
             {
                 components.Dispose();
             }
+            //vypina motory pri zavreni okna, pokud je robot stale pripojen
+            if (disposing && Pripoj_Lego.Text == "Odpojit")
+            {
+                Motory_Off();
+            }
             base.Dispose(disposing);
         }
 

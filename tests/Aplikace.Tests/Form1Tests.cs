@@ -348,6 +348,13 @@ namespace Aplikace.Tests
             {
                 Assert.Equal(0, Prvek<ProgressBar>(aktivita).Value);
             }
+
+            // closing the window stops the robot
+            Posli("EXP_SMILE 0.9");
+            CekejNa("MotorB On 50\nMotorC On 50\n");
+            Oznac();
+            okno.Close();
+            Assert.Equal("MotorB Off\nMotorC Off\n", Novinky());
         }
 
         [Fact]
