@@ -5,7 +5,7 @@
 //   EXP_EYEBROW 0.7, EXP_SMILE 0.8, ...                    upper/lower face action with its power 0-1
 //   COG_PUSH 0.6, ...                                      cognitive action with its power 0-1
 //   NEUTRAL                                                clears both
-// Events are raised only inside ProcessEvents, on the caller's thread; a state update only for a detection line.
+// Events are raised only inside ProcessEvents, on the caller's thread.
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
@@ -185,6 +185,7 @@ namespace Emotiv
                     stav = new EmoState();
                     EmoEngineConnected?.Invoke(this, new EmoEngineEventArgs());
                     UserAdded?.Invoke(this, new EmoEngineEventArgs { userId = 0 });
+                    Ohlas(true, true);
                     return;
                 }
                 if (vypnout)
