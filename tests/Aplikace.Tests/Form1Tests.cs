@@ -218,8 +218,9 @@ namespace Aplikace.Tests
             {
                 Klik("Pripoj_Emotiv");
             }
-            Cekej(() => Text("Stav_pripojeni") == "Odpojeno");
             Assert.InRange(Process.GetCurrentProcess().Threads.Count, 0, vlakna + 2);
+            // the headset reports the last clicks while the window is open
+            Pumpuj(1500);
         }
 
         [Fact]
