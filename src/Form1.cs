@@ -1,5 +1,4 @@
 using System;
-using System.IO.Ports;
 using System.Management;
 using Emotiv;
 using MonoBrick.EV3;
@@ -75,7 +74,7 @@ namespace Aplikace
                 // registered in the constructor run inside this call, so they run on this
                 // background thread and not on the UI thread.
                 engine.ProcessEvents(1000);  //1000 milisekund
-                System.Threading.Thread.Sleep(100);
+                Thread.Sleep(100);
             }
         }
 
