@@ -639,24 +639,24 @@ namespace Aplikace
         //ovlada robota na zaklade Emotiv parametru
         private void timerRobot_Tick(object sender, EventArgs e)
         {
-            bool RobotSegment = false;
+            bool Zastaveni = false;
             //rozlisovani expresivnich parametru
             switch(NabidkaEmotiv1.SelectedIndex)
             {
                 case 0: //expresivni Mrknuti oběma očima (Blink)
-                    RobotSegment = Stavy.ExpressivIsBlink();
+                    Zastaveni = Stavy.ExpressivIsBlink();
                 break;
                 case 1: //expresivni Mrknuti levého oka (Wink Left)
-                    RobotSegment = Stavy.ExpressivIsLeftWink();
+                    Zastaveni = Stavy.ExpressivIsLeftWink();
                 break;
                 case 2: //expresivni Mrknuti praveho oka (Wink Right)
-                    RobotSegment = Stavy.ExpressivIsRightWink();
+                    Zastaveni = Stavy.ExpressivIsRightWink();
                 break;
                 case 3: //expresivni Pohled vlevo (Look Left)
-                    RobotSegment = Stavy.ExpressivIsLookingLeft();
+                    Zastaveni = Stavy.ExpressivIsLookingLeft();
                 break;
                 case 4: //expresivni Pohled vpravo (Look Right)
-                    RobotSegment = Stavy.ExpressivIsLookingRight();
+                    Zastaveni = Stavy.ExpressivIsLookingRight();
                 break;
             }
             
@@ -686,7 +686,7 @@ namespace Aplikace
             // stops.
             Uloz.Enabled = false;
             //kontrola SZN
-            if (RobotSegment == false && Lego.Sensor1.Read() > SZN_rychlost && Lego.Sensor4.Read() > SZN_uhel)
+            if (Zastaveni == false && Lego.Sensor1.Read() > SZN_rychlost && Lego.Sensor4.Read() > SZN_uhel)
             {
                 SpousteniMotoru = true;
                 // The speeds come from scroll bars whose values this code keeps between 0 and 100,
