@@ -57,10 +57,7 @@ namespace Aplikace
             {
                 Vlakno.Abort();
             }
-            if (Pripoj_Lego.Text == "Odpojit")
-            {
-                Motory_Off();
-            }
+            //motory vypina Dispose
             base.Dispose();
         }
 
